@@ -48,7 +48,7 @@ public class Timer : MonoBehaviour
 
         
 
-        if(times <= 0)
+        if(times == 0)
         {
             
             CancelInvoke();

@@ -65,3 +65,61 @@ public class Quest2Tests
         Assert.Equal("GotoSchool3", Engine.Scene);
     }
 }
+
+public class SonsodokTests
+{
+    static IEnumerable<GameObject> Drops() => Engine.Shown().Where(o => o.name == "Water(Clone)");
+
+    /// <summary>Holds A or D toward the lowest drop still above the hand, as a player would.</summary>
+    static void Chase(GameObject hand)
+    {
+        var drop = Drops().Where(d => d.transform.position.y > -2.5f).OrderBy(d => d.transform.position.y).FirstOrDefault();
+        float x = drop == null ? 0 : drop.transform.position.x - hand.transform.position.x;
+        Input.SetKey(KeyCode.A, x < -0.1f);
+        Input.SetKey(KeyCode.D, x > 0.1f);
+    }
+
+    [Fact]
+    public void TenCatchesFillTheGaugeToTheClear()
+    {
+        Random.InitState(4);
+        Host.Start("sonsodok");
+        var hand = GameObject.Find("Hand");
+        var second = Find<Text>("Second");
+        Host.Run("wait 0.02");
+        Assert.Equal("3초뒤 게임시작", second.text);
+        Host.Run("wait 3.1");
+        Assert.Equal("25초 남음", second.text);
+        Assert.True(Until(() => { Chase(hand); return Time.timeScale == 0; }, 26));
+        Assert.True(Find<Slider>("Gauge").value >= 1);
+        Assert.True(Shown("GameClear") && Shown("Next"));
+        Assert.False(Shown("GameOver") || second.gameObject.activeSelf);
+        Host.Run("button Next");
+        Assert.Equal("GotoSchool4", Engine.Scene);
+    }
+
+    [Fact]
+    public void ATimedOutRoundRestartsWithAgain()
+    {
+        Host.Start("sonsodok");
+        var hand = GameObject.Find("Hand");
+        Host.Run("hold A");
+        Assert.True(Until(() => Shown("GameOver"), 30));
+        Assert.Equal(0, Time.timeScale);
+        Assert.Equal(-8.3f, hand.transform.position.x);
+        Assert.NotEmpty(Drops());
+
+        Host.Run("release A");
+        Host.Run("button Again");
+        Host.Run("wait 0.2");
+        Assert.Empty(Drops());
+        Assert.Equal(0, Find<Slider>("Gauge").value);
+        Assert.Equal(new Vector3(0, -3, 0), hand.transform.position);
+        var seen = new HashSet<GameObject>();
+        Until(() => { seen.UnionWith(Drops()); return false; }, 3);
+        Assert.False(Shown("GameOver"));
+        Assert.Equal("25초 남음", Find<Text>("Second").text);
+        Until(() => { seen.UnionWith(Drops()); return false; }, 3);
+        Assert.InRange(seen.Count, 3, 4);
+    }
+}
