@@ -123,3 +123,99 @@ public class SonsodokTests
         Assert.InRange(seen.Count, 3, 4);
     }
 }
+
+public class GamegujoTests
+{
+    /// <summary>Walks right until the named NPC is in front, then stops.</summary>
+    static void WalkTo(string npc)
+    {
+        var character = Find<Character>("Player");
+        Host.Run("hold RightArrow");
+        Assert.True(Until(() => character.scanObject?.name == npc, 10));
+        Host.Run("release RightArrow");
+        Host.Run("wait 0.04");
+    }
+
+    [Fact]
+    public void WalkingJumpingAndAClickWithNoOneInFront()
+    {
+        Host.Start("sonsodok");
+        Time.timeScale = 0;
+        Engine.Load("gamegujo");
+        var player = GameObject.Find("Player").transform;
+        var walk = Find<Animator>("Player");
+        Host.Run("hold A");
+        Host.Run("wait 1");
+        Assert.Equal(2, walk.GetInteger("walk"));
+        Assert.Equal(-3, player.position.x, 0.1);
+        Host.Run("release A");
+        Host.Run("click");
+        Assert.Equal(0, walk.GetInteger("walk"));
+        Assert.False(Shown("TalkBox"));
+        Host.Run("press Space");
+        Host.Run("wait 0.2");
+        Assert.True(player.position.y > 0.5f);
+        Host.Run("wait 2");
+        Assert.Equal(0, player.position.y, 0.01);
+    }
+
+    [Fact]
+    public void NpcHundredTalksThroughItsLinesToTheFirstLesson()
+    {
+        Host.Start("gamegujo");
+        WalkTo("NPC100");
+        var player = GameObject.Find("Player").transform;
+        foreach (var (line, portrait) in new[] { ("처음오니? ", "Portrait6"), ("안녕?", "Portrait7"), ("같이 수업 들을까?", "Portrait8") })
+        {
+            Host.Run("click");
+            Assert.Equal(line, Find<Text>("UITalkText").text);
+            Assert.Equal(portrait, Find<Image>("portraitImg").sprite.name);
+        }
+        float x = player.position.x;
+        Host.Run("hold D");
+        Host.Run("wait 0.5");
+        Host.Run("release D");
+        Assert.Equal(x, player.position.x);
+        Assert.False(Shown("suup[0]"));
+        Host.Run("click");
+        Assert.False(Shown("TalkBox"));
+        Assert.True(Shown("suup[0]"));
+        Host.Run("click");
+        Assert.Equal("처음오니? ", Find<Text>("UITalkText").text);
+        Host.Run("click");
+        Host.Run("click");
+        Host.Run("click");
+        Host.Run("button suup[0]");
+        Assert.Equal("Quest6", Engine.Scene);
+    }
+
+    [Theory]
+    [InlineData("NPC1000", "suup[1]", "Quest 7")]
+    [InlineData("NPC3000", null, null)]
+    public void OtherNpcsUnlockTheirLesson(string npc, string button, string scene)
+    {
+        Host.Start("gamegujo");
+        WalkTo(npc);
+        for (int i = 0; i < 4; i++)
+            Host.Run("click");
+        Assert.False(Shown("TalkBox") || Shown("suup[0]"));
+        if (button == null)
+        {
+            Assert.False(Shown("suup[1]"));
+            return;
+        }
+        Host.Run($"button {button}");
+        Assert.Equal(scene, Engine.Scene);
+    }
+
+    [Fact]
+    public void TheBackgroundScrolls()
+    {
+        Host.Start("gamegujo");
+        Host.Run("wait 7.3");
+        var offset = Find<Renderer>("Background").materials[0].GetTextureOffset("_MainTex");
+        float expected = Mathf.Repeat(Time.time * 0.1f, 0.5f);
+        Assert.Equal(expected, offset.x, 0.0001);
+        Assert.Equal(expected - 5, offset.y, 0.0001);
+    }
+}
