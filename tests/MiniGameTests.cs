@@ -219,3 +219,57 @@ public class GamegujoTests
         Assert.Equal(expected - 5, offset.y, 0.0001);
     }
 }
+
+public class Quest6Tests
+{
+    static bool Watcher(Color color) => Find<SpriteRenderer>("Watcher").color.Equals(color);
+
+    [Fact]
+    public void HoldingSpaceThroughYellowAndRedWinsTheRound()
+    {
+        Host.Start("Quest6");
+        Host.Run("wait 0.02");
+        Assert.Equal("3초 뒤 시작", Find<Text>("Timer").text);
+        Assert.True(Until(() =>
+        {
+            Input.SetKey(KeyCode.Space, !Watcher(Color.white));
+            return Time.timeScale == 0;
+        }, 60));
+        Assert.True(Shown("GameClear") && Shown("Next"));
+        Assert.False(Shown("GameOver"));
+        Host.Run("button Next");
+        Assert.Equal("GotoSchool5", Engine.Scene);
+    }
+
+    [Fact]
+    public void SpaceUpAtRedEndsTheRoundAndAgainStartsANewOne()
+    {
+        Host.Start("Quest6");
+        var player = Find<Player>("Player");
+        Assert.True(Until(() => Shown("GameOver"), 10));
+        Assert.True(Watcher(Color.red));
+        Assert.Equal(0, Time.timeScale);
+        float slep = player.slep;
+        Host.Run("wait 2");
+        Assert.Equal(slep, player.slep);
+
+        Host.Run("button Again");
+        Assert.False(Shown("GameOver"));
+        Assert.Equal(.002f, player.slep);
+        Assert.Equal("3초 뒤 시작", Find<Text>("Timer").text);
+        Host.Run("wait 3.1");
+        Assert.Equal("", Find<Text>("Timer").text);
+        Assert.True(player.slep > .1f);
+        Assert.True(Until(() => Watcher(Color.yellow), 4));
+    }
+
+    [Fact]
+    public void AnEmptyGaugeEndsTheRound()
+    {
+        Host.Start("Quest6");
+        Host.Run("hold Space");
+        Assert.True(Until(() => Shown("GameOver"), 5));
+        Assert.True(Find<Player>("Player").slep <= 0);
+        Assert.True(Watcher(Color.white));
+    }
+}
