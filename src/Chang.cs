@@ -46,9 +46,9 @@ public class Chang : MonoBehaviour
                     this.gameObject.SetActive(false);
                     V.GetComponent<GameManage>().B = A + 1;
                 }
-                // A Left press can also take one second off Time_Limit.LimitTime; this condition
-                // compares Shape with the index A as well as listing shapes 1 to 3.
-                if ((Shape != A) || (Shape == 1) || (Shape == 2) || (Shape == 3))
+                // A wrong Left press, on a piece of shape 1 to 3, takes one second off
+                // Time_Limit.LimitTime.
+                if ((Shape == 1) || (Shape == 2) || (Shape == 3))
                 {
                     Debug.Log("0");
                     V.GetComponent<Time_Limit>().LimitTime -= 1;

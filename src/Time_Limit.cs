@@ -1,6 +1,6 @@
 /*
  * Counts LimitTime down every frame and shows it rounded; wrong presses in Chang also subtract
- * from it.
+ * from it. Once the last piece is cleared it shows GameClear and stops the clock.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -32,6 +32,12 @@ public class Time_Limit : MonoBehaviour
             LimitTime = Time.deltaTime;
             GameOver.gameObject.SetActive(true);
             GetComponent<GameManage>().B = 24;
+        }
+        // B is 23 once the last piece, index 22, is cleared.
+        if (GetComponent<GameManage>().B == 23)
+        {
+            GameClear.SetActive(true);
+            Time.timeScale = 0;
         }
 
 

@@ -273,3 +273,70 @@ public class Quest6Tests
         Assert.True(Watcher(Color.white));
     }
 }
+
+public class Quest7Tests
+{
+    static readonly KeyCode[] Keys = { KeyCode.LeftArrow, KeyCode.RightArrow, KeyCode.UpArrow, KeyCode.DownArrow };
+
+    static List<Chang> Pieces() => Engine.Shown().Select(o => o.GetComponent<Chang>()).Where(c => c != null).ToList();
+
+    static void Start()
+    {
+        Random.InitState(7);
+        Host.Start("Quest 7");
+        Host.Run("wait 0.02");
+    }
+
+    [Fact]
+    public void TheRightKeysClearAllPiecesToTheClear()
+    {
+        Start();
+        var pieces = Pieces();
+        Assert.Equal(23, pieces.Count);
+        Assert.All(pieces.Zip(pieces.Skip(1)), p => Assert.NotEqual(p.First.Shape, p.Second.Shape));
+        Assert.Equal("(-5.00, 2.00)", ((Vector2)pieces[0].transform.position).ToString());
+        Assert.Equal("(4.00, -2.80)", ((Vector2)pieces[22].transform.position).ToString());
+        Assert.Contains(pieces.Skip(1), p => p.Shape == 0);
+        var time = Find<Time_Limit>("V");
+        foreach (var piece in pieces)
+        {
+            Host.Run($"press {Keys[piece.Shape]}");
+            Assert.False(piece.gameObject.activeSelf);
+        }
+        Assert.True(Shown("GameClear"));
+        Assert.False(Shown("GameOver"));
+        Assert.Equal(0, Time.timeScale);
+        Assert.InRange(time.LimitTime, 29, 29.1);
+        Host.Run("wait 2");
+        Assert.Equal("시간 : 29", Find<Text>("text_Timer").text);
+    }
+
+    [Fact]
+    public void AWrongLeftCostsASecondAndOtherWrongKeysNothing()
+    {
+        Start();
+        var time = Find<Time_Limit>("V");
+        var piece = Pieces().First();
+        Assert.NotEqual(0, piece.Shape);
+        float before = time.LimitTime;
+        Host.Run($"press {Keys[piece.Shape % 3 + 1]}");
+        Assert.Equal(before - 0.04f, time.LimitTime, 0.001);
+        Host.Run("press LeftArrow");
+        Assert.Equal(before - 1.08f, time.LimitTime, 0.001);
+        Assert.True(piece.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void TheClockRunningOutEndsTheGame()
+    {
+        Start();
+        Host.Run("wait 29");
+        Assert.False(Shown("GameOver"));
+        Host.Run("wait 1.1");
+        Assert.True(Shown("GameOver"));
+        var piece = Pieces().First();
+        Host.Run($"press {Keys[piece.Shape]}");
+        Assert.True(piece.gameObject.activeSelf);
+        Assert.False(Shown("GameClear"));
+    }
+}
