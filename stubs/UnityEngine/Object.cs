@@ -32,7 +32,7 @@ namespace UnityEngine
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool active = true, kept, prefab, destroyed;
+        internal bool active = true, kept, prefab;
         public string tag = "Untagged";
         public int layer;
         public Transform transform { get; }
