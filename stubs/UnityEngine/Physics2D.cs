@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum ForceMode2D { Force, Impulse }
+    public enum ForceMode2D { Impulse }
 
     public class Rigidbody2D : Component
     {
@@ -13,10 +13,7 @@ namespace UnityEngine
         public float gravityScale = 1;
         public Vector2 position { get => transform.position; set => transform.position = value; }
 
-        public void AddForce(Vector2 force, ForceMode2D mode)
-        {
-            velocity += mode == ForceMode2D.Impulse ? force : force * Time.deltaTime;
-        }
+        public void AddForce(Vector2 force, ForceMode2D mode) => velocity += force;
     }
 
     public class Collider2D : Component { }

@@ -82,7 +82,7 @@ namespace UnityEngine
 
     public static class LayerMask
     {
-        static readonly string[] layers = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "Object" };
+        static readonly string[] layers = { "Default", "Object" };
         public static int NameToLayer(string layerName) => Array.IndexOf(layers, layerName);
         public static int GetMask(params string[] layerNames)
         {
