@@ -44,10 +44,11 @@ public class Enemy : MonoBehaviour
         {
             enemy.GetComponent<SpriteRenderer>().color = Color.white;
         }
-        // While yellow, a Waring call is queued every frame, and the earliest one turns the
-        // watcher red about one second later.
+        // Setting back to 3 right away queues one Waring call per yellow phase, which turns the
+        // watcher red one second later.
         if (back == 1)
         {
+            back = 3;
             enemy.GetComponent<SpriteRenderer>().color = Color.yellow;
             Invoke("Waring", 1f);
         }

@@ -242,6 +242,20 @@ public class Quest6Tests
     }
 
     [Fact]
+    public void TheRedCheckRunsOncePerRedPhase()
+    {
+        Host.Start("Quest6");
+        Assert.True(Until(() => Watcher(Color.yellow), 7));
+        Host.Run("hold Space");
+        Assert.True(Until(() => Watcher(Color.red), 2));
+        Host.Run("wait 0.5");
+        Host.Run("release Space");
+        Host.Run("wait 2.6");
+        Assert.False(Shown("GameOver"));
+        Assert.True(Watcher(Color.white));
+    }
+
+    [Fact]
     public void SpaceUpAtRedEndsTheRoundAndAgainStartsANewOne()
     {
         Host.Start("Quest6");
