@@ -27,18 +27,18 @@ public class TalkManager : MonoBehaviour
 
         // portraitArr needs at least twelve sprites; key is id plus the ":n" suffix, e.g. 2000+2
         // maps to portraitArr[5].
-        portraitData.Add(1000,portraitArr[(0)]);
-        portraitData.Add(1001, portraitArr[(1)]);
-        portraitData.Add(1002, portraitArr[(2)]);
-        portraitData.Add(2000, portraitArr[(3)]);
-        portraitData.Add(2001, portraitArr[(4)]);
-        portraitData.Add(2002, portraitArr[(5)]);
-        portraitData.Add(100, portraitArr[(6)]);
-        portraitData.Add(101, portraitArr[(7)]);
-        portraitData.Add(102, portraitArr[(8)]);
-        portraitData.Add(3000, portraitArr[(9)]);
-        portraitData.Add(3001, portraitArr[(10)]);
-        portraitData.Add(3002, portraitArr[(11)]);
+        portraitData.Add(1000, portraitArr[0]);
+        portraitData.Add(1001, portraitArr[1]);
+        portraitData.Add(1002, portraitArr[2]);
+        portraitData.Add(2000, portraitArr[3]);
+        portraitData.Add(2001, portraitArr[4]);
+        portraitData.Add(2002, portraitArr[5]);
+        portraitData.Add(100, portraitArr[6]);
+        portraitData.Add(101, portraitArr[7]);
+        portraitData.Add(102, portraitArr[8]);
+        portraitData.Add(3000, portraitArr[9]);
+        portraitData.Add(3001, portraitArr[10]);
+        portraitData.Add(3002, portraitArr[11]);
 
     }
     public string GetTalk(int id, int talkindex)
@@ -56,10 +56,10 @@ public class TalkManager : MonoBehaviour
         }
     }
 
-    public Sprite GetPortrait(int id, int portaritIndex)
+    public Sprite GetPortrait(int id, int portraitIndex)
     {
         // Throws if id plus index has no entry, e.g. 3000 with index 3.
-        return portraitData[id + portaritIndex];
+        return portraitData[id + portraitIndex];
 
     }
 }
