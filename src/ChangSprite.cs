@@ -21,7 +21,7 @@ public class ChangSprite : MonoBehaviour
     /// <summary>
     /// Seeded with 5, outside the 0..3 range, so the first pick is never rejected.
     /// </summary>
-    private int ran = 5;
+    private int lastRandom = 5;
     public int Sequence;
 
     void Start()
@@ -34,11 +34,11 @@ public class ChangSprite : MonoBehaviour
             // The integer Random.Range excludes its upper bound, giving 0 to 3; the loop rerolls
             // until the value differs from the previous shape.
             random = Random.Range(0, 4);
-            while (random == (ran))
+            while (random == lastRandom)
             {
                 random = Random.Range(0, 4);
             }
-            ran = random;
+            lastRandom = random;
 
             Randomspawn();
             Sequence++;
@@ -49,11 +49,11 @@ public class ChangSprite : MonoBehaviour
         {
             y += -1.2f;
             random = Random.Range(0, 4);
-            while (random == (ran))
+            while (random == lastRandom)
             {
                 random = Random.Range(0, 4);
             }
-            ran = random;
+            lastRandom = random;
 
             Randomspawn();
             Sequence++;
@@ -63,11 +63,11 @@ public class ChangSprite : MonoBehaviour
         {
             x -= 1.5f;
             random = Random.Range(0, 4);
-            while (random == (ran))
+            while (random == lastRandom)
             {
                 random = Random.Range(0, 4);
             }
-            ran = random;
+            lastRandom = random;
 
             Randomspawn();
             Sequence++;
@@ -77,11 +77,11 @@ public class ChangSprite : MonoBehaviour
         {
             y += -1.2f;
             random = Random.Range(0, 4);
-            while (random == (ran))
+            while (random == lastRandom)
             {
                 random = Random.Range(0, 4);
             }
-            ran = random;
+            lastRandom = random;
 
             Randomspawn();
             Sequence++;
@@ -92,11 +92,11 @@ public class ChangSprite : MonoBehaviour
         {
             x += 1.5f;
             random = Random.Range(0, 4);
-            while (random == (ran))
+            while (random == lastRandom)
             {
                 random = Random.Range(0, 4);
             }
-            ran = random;
+            lastRandom = random;
 
             Randomspawn();
             Sequence++;
