@@ -11,7 +11,6 @@ public class Chang : MonoBehaviour
     public int Summon;
     public int Shape;
     public int A;
-    private int type;
 
     public GameObject V;
 
@@ -74,8 +73,7 @@ public class Chang : MonoBehaviour
             // ChangSprite.Randomspawn picks.
             if (Input.GetKeyDown(KeyCode.DownArrow))
             {
-                type = 3;
-                if (Shape == type)
+                if (Shape == 3)
                 {
                     this.gameObject.SetActive(false);
                     V.GetComponent<GameManage>().B = A + 1;
