@@ -118,8 +118,8 @@ public class Character : MonoBehaviour
         // lift whatever the current fall speed.
         rigid.velocity = Vector2.zero;
 
-        Vector2 Upppower = new Vector2(0f, Jumppower);
-        rigid.AddForce(Upppower, ForceMode2D.Impulse);
+        Vector2 upPower = new Vector2(0f, Jumppower);
+        rigid.AddForce(upPower, ForceMode2D.Impulse);
 
         Jumping = false;
     }
